@@ -314,6 +314,17 @@ namespace LorvaLix
         }
     }
     
+    /// <summary>
+    /// Coclass interface of GXAutoUpdateClass: it shares the Guid of the default interface, and
+    /// CoClass lets callers write new GXAutoUpdate() to create the component.
+    /// </summary>
+    [ComImport()]
+    [Guid("15D311C4-91DA-4686-9DE1-35B96DC504ED")]
+    [CoClass(typeof(GXAutoUpdateClass))]
+    public interface GXAutoUpdate : IGXAutoUpdate, IGXAutoUpdateEvents_Event
+    {
+    }
+    
     [ComImport()]
     [Guid("71BD2528-80AD-4107-B60E-1D2E6EC814C6")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -362,6 +373,16 @@ namespace LorvaLix
     
     [ComVisible(false)]
     public delegate void IGXAutoUpdateEvents_OnCheckEventHandler([In, MarshalAs(UnmanagedType.Interface)] GXAutoUpdate Sender, bool Start);
+    
+    /// <summary>
+    /// Coclass interface of GXLicenseClass, with the Guid of its default interface IGXLicense.
+    /// </summary>
+    [ComImport()]
+    [Guid("C98ADE6C-E065-418D-A28B-63579906BD72")]
+    [CoClass(typeof(GXLicenseClass))]
+    public interface GXLicense : IGXLicense
+    {
+    }
     
     [ComImport()]
     [Guid("39063A86-8691-4B63-8FF5-291D1B3F8256")]
