@@ -8,7 +8,7 @@ namespace LorvaLix
     /// late-bound callers dispatch by these numbers, not by name.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("15D311C4-91DA-4686-9DE1-35B96DC504ED")]
     public interface IGXAutoUpdate
     {
@@ -57,7 +57,7 @@ namespace LorvaLix
     [ComImport()]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("DE53EE14-A466-45A4-9BF6-5A75E9527DF8")]
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IGXAutoUpdateEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -12,18 +12,18 @@ namespace LorvaLix
     /// the wrong native method. ID is the default member, so late-bound callers that use the object
     /// itself as a value read this property.
     /// </summary>
-    [ComImport, Guid("6E5DF4A5-9F86-4DEE-BFA8-2AEC3F90F482"), TypeLibType((short) 0x190), DefaultMember("ID"), InterfaceType((short) 1)]
+    [ComImport, Guid("6E5DF4A5-9F86-4DEE-BFA8-2AEC3F90F482"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation), DefaultMember("ID"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IGXData
     {
         /// <summary>
-        /// TypeLibFunc 0x40 marks both accessors hidden in the type library. They stay callable.
+        /// TypeLibFunc marks both accessors hidden in the type library. They stay callable.
         /// </summary>
         [DispId(0)]
         ulong ID
         {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short)0x40)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)]
             get;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short)0x40)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)]
             [param: In]
             set;
         }
@@ -144,7 +144,7 @@ namespace LorvaLix
     /// redeclared first with "new". That keeps their slots ahead of the members this interface
     /// adds. Removing the redeclarations would shift every later method by two slots.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x100), Guid("3A204D99-6402-4231-A24E-58107CAC6FB8"), InterfaceType((short) 1)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FOleAutomation), Guid("3A204D99-6402-4231-A24E-58107CAC6FB8"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IGXEvents2 : IGXEvents
     {
         /// <summary>
@@ -181,7 +181,7 @@ namespace LorvaLix
     /// Only the two base callbacks live here. IGXEvents2 extends this vtable, so these two members
     /// must stay first and in this order.
     /// </summary>
-    [ComImport, Guid("5E11FE91-C430-11D4-8EFB-00A024AB1498"), TypeLibType((short) 256), InterfaceType((short) 1)]
+    [ComImport, Guid("5E11FE91-C430-11D4-8EFB-00A024AB1498"), TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IGXEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -194,19 +194,19 @@ namespace LorvaLix
     /// No InterfaceType is given, so the default dual layout applies. Both the vtable order and the
     /// DispIds must match the native definition.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1050), Guid("5E11FE90-C430-11D4-8EFB-00A024AB1498")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("5E11FE90-C430-11D4-8EFB-00A024AB1498")]
     public interface IGXMedia
     {
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1), TypeLibFunc((short)0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void Close();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2), TypeLibFunc((short)0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void Copy([In, MarshalAs(UnmanagedType.IUnknown)] object Target);
         [DispId(3)]
         bool IsOpen
         {
-            // TypeLibFunc 0x440 marks the getter hidden and non-browsable. It has no setter, so
+            // TypeLibFunc marks the getter hidden and non-browsable. It has no setter, so
             // open state changes only through OpenMedia and Close.
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3), TypeLibFunc((short)0x440)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FNonBrowsable)]
             get;
         }
         /// <summary>
@@ -253,7 +253,7 @@ namespace LorvaLix
     /// The license interface is also dual with no InterfaceType given. DispIds start at 7 here, so
     /// they must not be renumbered to start at 1.
     /// </summary>
-    [ComImport, Guid("C98ADE6C-E065-418D-A28B-63579906BD72"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("C98ADE6C-E065-418D-A28B-63579906BD72"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IGXLicense
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(7)]
@@ -267,7 +267,7 @@ namespace LorvaLix
     /// Write must remain the first slot and Close the second, because the interface is
     /// IUnknown-based.
     /// </summary>
-    [Guid("5B35F0D2-AE27-41F8-9827-9603AEF37D54"), TypeLibType((short) 0x110), InterfaceType((short) 1), ComImport]
+    [Guid("5B35F0D2-AE27-41F8-9827-9603AEF37D54"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComImport]
     public interface IGXLogWriter
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
