@@ -274,29 +274,29 @@ namespace LorvaLix
         /// </summary>
         public int m_dwCookie;
         
-        public void OnStart(GXAutoUpdate a)
+        public void OnStart(GXAutoUpdate Sender)
         {
             if ((this.m_OnStartDelegate != null))
             {
-                this.m_OnStartDelegate(a);
+                this.m_OnStartDelegate(Sender);
                 return;
             }
         }
         
-        public void OnStop(GXAutoUpdate a)
+        public void OnStop(GXAutoUpdate Sender)
         {
             if ((this.m_OnStopDelegate != null))
             {
-                this.m_OnStopDelegate(a);
+                this.m_OnStopDelegate(Sender);
                 return;
             }
         }
         
-        public void OnCheck(GXAutoUpdate a, bool b)
+        public void OnCheck(GXAutoUpdate Sender, bool Start)
         {
             if ((this.m_OnCheckDelegate != null))
             {
-                this.m_OnCheckDelegate(a, b);
+                this.m_OnCheckDelegate(Sender, Start);
                 return;
             }
         }
