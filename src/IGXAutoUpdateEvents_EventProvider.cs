@@ -24,8 +24,7 @@ namespace LorvaLix
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pICP = null;
-            Guid tmp = new Guid(new byte[] {
+            Guid eventInterfaceId = new Guid(new byte[] {
                         20,
                         238,
                         83,
@@ -44,8 +43,7 @@ namespace LorvaLix
                         248});
             // This looks up the component's event interface by its identifier. It may fail if the
             // container does not expose that interface.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pICP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pICP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
         
