@@ -17,15 +17,15 @@ namespace LorvaLix
 		[DispId(1)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
-		void Close();
+		new void Close();
 
 		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[DispId(2)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void Copy([In][MarshalAs(UnmanagedType.IUnknown)] object Target);
+		new void Copy([In][MarshalAs(UnmanagedType.IUnknown)] object Target);
 
 		[DispId(3)]
-		bool IsOpen
+		new bool IsOpen
 		{
 			[DispId(3)]
 			[MethodImpl(MethodImplOptions.InternalCall)]
@@ -39,10 +39,10 @@ namespace LorvaLix
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(4)]
-		void LoadSettings([In][MarshalAs(UnmanagedType.BStr)] string RegPath, [In] bool LocalMachine);
+		new void LoadSettings([In][MarshalAs(UnmanagedType.BStr)] string RegPath, [In] bool LocalMachine);
 
 		[DispId(5)]
-		string Name
+		new string Name
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[DispId(5)]
@@ -52,22 +52,22 @@ namespace LorvaLix
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(6)]
-		void OpenMedia();
+		new void OpenMedia();
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(7)]
-		bool Properties([In][ComAliasName("LorvaLix.LONG_PTR")] int ParentWindow);
+		new bool Properties([In][ComAliasName("LorvaLix.LONG_PTR")] int ParentWindow);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(8)]
-		void SaveSettings([In][MarshalAs(UnmanagedType.BStr)] string bstrRegPath, [In] bool bLocalMachine);
+		new void SaveSettings([In][MarshalAs(UnmanagedType.BStr)] string bstrRegPath, [In] bool bLocalMachine);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(9)]
-		void Send([In][Out][MarshalAs(UnmanagedType.Struct)] ref object Data, [In][MarshalAs(UnmanagedType.BStr)] string Receiver);
+		new void Send([In][Out][MarshalAs(UnmanagedType.Struct)] ref object Data, [In][MarshalAs(UnmanagedType.BStr)] string Receiver);
 
 		[DispId(10)]
-		string MediaTypeAsString
+		new string MediaTypeAsString
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[DispId(10)]
@@ -77,7 +77,7 @@ namespace LorvaLix
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(11)]
-		bool Equals([In][MarshalAs(UnmanagedType.IUnknown)] object Value);
+		new bool Equals([In][MarshalAs(UnmanagedType.IUnknown)] object Value);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(12)]
